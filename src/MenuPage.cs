@@ -98,10 +98,17 @@ public class MenuPage : MonoBehaviour {
 	public void SignInOrOut()
 	{
 		PluginManager.Instance.GoogleSignIn();
+		checkAuthentication ();
 
 	}
 	public static bool signInFromLB ;
 	public static bool signInFromAch ;
+	
+	void checkAuthentication()
+	{
+		isAuthenticated = GooglePlayGamesHandler.Instance.isSignIn;
+		signInBtn.text = isAuthenticated ? "SignOut" : "SignIn";
+	}
 	
 	public void Close()
 	{

@@ -1,0 +1,7 @@
+/// <summary>
+/// The rider's trigger.
+/// </summary>
+public class BodyTriggerCs
+{
+	public static bool EditorlevelComplete, Islevelcompleted;
+}

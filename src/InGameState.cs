@@ -1,0 +1,4 @@
+public enum InGameState
+{
+	Nothing, LevelComplete, LevelFail, Pause
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A level's target.
+/// </summary>
+public class Leveltarget
+{
+	public static bool isreset;
+}

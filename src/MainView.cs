@@ -1,0 +1,7 @@
+/// <summary>
+/// The level editor.
+/// </summary>
+public class MainView
+{
+	public static bool nowinTestMode;
+}

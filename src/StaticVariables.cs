@@ -1,0 +1,7 @@
+/// <summary>
+/// How the last game session ended.
+/// </summary>
+public class StaticVariables
+{
+	public static InGameState eGameState;
+}

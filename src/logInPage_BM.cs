@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class logInPage_BM : MonoBehaviour
+{
+	public void Close()
+	{
+		gameObject.SetActive (false);
+	}
+}

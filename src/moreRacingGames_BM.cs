@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class moreRacingGames_BM : MonoBehaviour
+{
+	public void Close()
+	{
+		gameObject.SetActive (false);
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// An edited level.
+/// </summary>
+public class prevCreated
+{
+	public static bool lvledit;
+}
