@@ -31,8 +31,8 @@ public static class Program
 		MenuPage.instance = null;
 		new GameObject ("ads").AddComponent<MyAdsManager> ();
 		new GameObject ("adButtons").AddComponent<BtnAct_AdsRelated> ();
-		MenuPage menu = Pop ("menu", true).AddComponent<MenuPage> ();
 		MenuManager m = new GameObject ("manager").AddComponent<MenuManager> ();
+		MenuPage menu = Pop ("menu", true).AddComponent<MenuPage> ();
 		m.pagePops = new[] { menu.gameObject };
 		menu.lvlSelection = m.lvlScriptRef = Page<LevelSelection> ("levels");
 		menu.settingsRef = m.settingsScriptRef = Page<SettingsPage> ("settings");

@@ -51,6 +51,9 @@ public class MenuPage : MonoBehaviour {
 			instance = this;
 		}
 		CheckRateButton ();
+		// The slide distance is half the screen height, so on a 1080 px screen buttons start 540
+		// px away.
+		moveValue = Screen.height * 0.5f;
 	}
 
 	public void camToLongView(int timeToGo)
@@ -71,9 +74,6 @@ public class MenuPage : MonoBehaviour {
 
 		signInFromLB = false;
 		signInFromAch = false;
-		// The slide distance is half the screen height, so on a 1080 px screen buttons start 540
-		// px away.
-		moveValue = Screen.height * 0.5f;
 		if (GooglePlayGamesHandler.Instance.isSignIn) {
 			signInBtn.text = "SignOut";	
 		} else {
