@@ -115,7 +115,7 @@ public class MenuManager : MonoBehaviour
 			StoreManager.AddCoins (5000, true);
 		}
 			
-		if ((bool)MyAdsManager.myScript) {
+		if (MyAdsManager.myScript) {
 			MyAdsManager.myScript.MenuAd (1);	
 		}
 	}
@@ -136,14 +136,14 @@ public class MenuManager : MonoBehaviour
 
 	public void OpenPack()
 	{
-		if ((bool)MenuPage.instance) {
+		if (MenuPage.instance) {
 			MenuPage.instance.Close();	
 		}
 		PackpageScriptRef.Open ();
 	}
 	public void OpenStore()
 	{
-		if ((bool)MenuPage.instance) {
+		if (MenuPage.instance) {
 			MenuPage.instance.Close();	
 		}
 		storepageScriptRef.Open ();

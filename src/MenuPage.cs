@@ -205,7 +205,7 @@ public class MenuPage : MonoBehaviour {
 
 	public void CheckRateButton()
 	{
-		if ((bool)MyAdsManager.myScript) {
+		if (MyAdsManager.myScript) {
 			if (MyAdsManager.myScript.CheckIfRated ()) {
 				rateButtonHide.gameObject.SetActive (false);
 			} else {
