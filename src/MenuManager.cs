@@ -37,7 +37,7 @@ public class MenuManager : MonoBehaviour
 	public GameObject unlockall;
 	public GameObject adsfree;
 
-	private float delayy = 2f, moveValue = 100f;
+	private float delay = 2f, moveValue = 100f;
 	void Start()
 	{
 
@@ -80,16 +80,16 @@ public class MenuManager : MonoBehaviour
 		if (StaticVariables.eGameState == InGameState.Nothing) {
 			// A fresh launch gives MenuPage.Open 5 seconds, and since iAmIn starts as "menu" it
 			// adds 2 more, so buttons slide in after about 7 seconds.
-			delayy = 5f;
+			delay = 5f;
 			pagePops [0].SetActive (true);
 			pagePops [0].GetComponent<MenuPage> ().Open (5f);
 			StartCoroutine ("cameraStartUp");
 		} else if (StaticVariables.eGameState == InGameState.LevelComplete) {
-			delayy = 0;
+			delay = 0;
 			selectWorldRef.OpenLevelSelection (1);
 		} else if (StaticVariables.eGameState == InGameState.LevelFail || StaticVariables.eGameState == InGameState.Pause) {
 
-			delayy = 0;
+			delay = 0;
 			MenuPage.IsMultiPlayer = false;
 			MenuPage.instance.Close ();
 			upgradeScriptRef.Open ();
@@ -97,7 +97,7 @@ public class MenuManager : MonoBehaviour
 
 		// Open has an empty body, so the delay set above has no effect here; MenuPage.Open does
 		// the animating.
-		Open (delayy);
+		Open (delay);
 		startwithPage = 0;
 
 		GameController.savepoint = Vector3.one;
