@@ -58,8 +58,7 @@ public class MenuPage : MonoBehaviour {
 
 	public void camToLongView(int timeToGo)
 	{
-		Vector3[] waypoints;
-		waypoints = new Vector3[Mypoints.Length];
+		Vector3[] waypoints = new Vector3[Mypoints.Length];
 		for(int i = 0; i < waypoints.Length; i ++)
 			waypoints[i] = Mypoints[i].transform.position;
 		// The camera follows the Mypoints positions in order over timeToGo seconds.
@@ -134,7 +133,7 @@ public class MenuPage : MonoBehaviour {
 		}
 		foreach (GameObject item in objectsType2) {
 			iTween.Stop (item);
-			iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y - (moveValue), "time", 2, "delay", delay));
+			iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y - moveValue, "time", 2, "delay", delay));
 		}
 		foreach (GameObject item in objectsType3) {
 			iTween.Stop (item);
